@@ -1,0 +1,4 @@
+namespace LazyImageDiff
+{
+    public delegate int DicernCompare(ImgData leftImg, ImgData rightImg);
+}
