@@ -1342,7 +1342,7 @@ namespace LazyImageDiff
             {
                 ImgData L = this.getSelectListImgData();
 
-                Image bmpDif = ClsDiffImg.getDiffImage( L.ImgPath , this.ucImgInfo2.ImgData.ImgPath , 128 );
+                Bitmap bmpDif = ClsDiffImg.getDiffImage( L.ImgPath , this.ucImgInfo2.ImgData.ImgPath , 128 );
                 Image bmpRet = ClsDiffImg.modImageSize( bmpDif , L.Width , L.Height , this.picDiff.Width , this.picDiff.Height );
                 this.picDiff.Image = bmpRet;
             }

@@ -478,7 +478,7 @@ namespace TestImageSearch
                 frmDel.ShowDialog(this);
                 int trim = this.lblPath.Text.Length;
 
-                if(frmDel.Result == true)
+                if(frmDel.Result != FrmDeleteList.DelResult.Cancel)
                 {
                     this.InitCtrl();
                     foreach (ImgData temp in this._listImgData)
