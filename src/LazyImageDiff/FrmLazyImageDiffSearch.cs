@@ -1822,7 +1822,7 @@ namespace LazyImageDiff
                     return;
                 }
 
-                using (FrmAutoDiscern frm = new FrmAutoDiscern(this._imgCtrl, this._listImgData))
+                using (FrmAutoDelete frm = new FrmAutoDelete(this._imgCtrl, this._listImgData))
                 {
                     frm.ShowDialog((IWin32Window)this);
 
