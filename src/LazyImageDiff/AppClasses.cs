@@ -852,7 +852,7 @@ namespace LazyImageDiff
                 if (arc.UnPack(zipPath, extractDir, path, hWnd) == 0)
                 {
                     //解凍に成功してるから値を入れても問題ないかと
-                    ret = extractDir + "\\" + System.IO.Path.GetFileName(path).Replace("?", "_");
+                    ret = extractDir + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileName(path).Replace("?", "_");
                 }
             }
             catch (Exception)
