@@ -41,14 +41,14 @@ namespace LazyImageDiff
             this.txtFileName.Location = new System.Drawing.Point(12, 12);
             this.txtFileName.Name = "txtFileName";
             this.txtFileName.Size = new System.Drawing.Size(179, 19);
-            this.txtFileName.TabIndex = 1;
+            this.txtFileName.TabIndex = 0;
             // 
             // btnAdd
             // 
             this.btnAdd.Location = new System.Drawing.Point(197, 10);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(75, 23);
-            this.btnAdd.TabIndex = 2;
+            this.btnAdd.TabIndex = 1;
             this.btnAdd.Text = "追加";
             this.btnAdd.UseVisualStyleBackColor = true;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
@@ -61,7 +61,7 @@ namespace LazyImageDiff
             this.lstExclusion.Name = "lstExclusion";
             this.lstExclusion.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
             this.lstExclusion.Size = new System.Drawing.Size(260, 184);
-            this.lstExclusion.TabIndex = 0;
+            this.lstExclusion.TabIndex = 2;
             // 
             // btnDelete
             // 
