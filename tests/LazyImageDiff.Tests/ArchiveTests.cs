@@ -36,9 +36,6 @@ namespace LazyImageDiff.Tests
         public ArchiveTests()
         {
             Directory.CreateDirectory(this._dir);
-            //xunit は LazyImageDiff.exe を影コピーから読むので、libkernel32.so もその横に置く
-            string so = Path.Combine(Path.GetDirectoryName(typeof(ClsArcBase).Assembly.Location), "libkernel32.so");
-            if (!File.Exists(so)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so"), so);
         }
 
         public void Dispose()
