@@ -156,7 +156,7 @@ namespace TestImageSearch
             // 
             // picLeft
             // 
-            this.picLeft.ContextMenuStrip = this.cMenuLeftImage;
+            this.picLeft.ContextMenuStrip = this.cMenuRightImage;
             this.picLeft.InitialImage = ((System.Drawing.Image)(resources.GetObject("picLeft.InitialImage")));
             this.picLeft.Location = new System.Drawing.Point(14, 152);
             this.picLeft.Name = "picLeft";

@@ -164,6 +164,8 @@ namespace TestImageSearch
                 {
                     this._imgCtrl.WHRate = ar;
                 }
+                this._imgCtrl.Degrade = (int)this.udDegrade.Value;
+                this._imgCtrl.Resolution = (int)this.udResolution.Value;
                 this._imgCtrl.Search(this.lblPath.Text);
 
                 this.lblImgMaxCount.Text = this._imgCtrl.MaxCount.ToString();
