@@ -520,7 +520,7 @@ namespace LazyImageDiff
                             for (int j = 0; j < lstExc.Count; j++)
                             {
                                 string fileName = ic.Value.Path;
-                                fileName = fileName.Substring(fileName.LastIndexOf('\\') + 1);
+                                fileName = fileName.Substring(fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                                 if (fileName.Equals(lstExc[j]))
                                 {
                                     lstRemove.Add(ic.Key);
@@ -543,7 +543,7 @@ namespace LazyImageDiff
                                     for (int n = 0; n < lstExc.Count; n++)
                                     {
                                         string fileName = img.Path;
-                                        fileName = fileName.Substring(fileName.LastIndexOf('\\') + 1);
+                                        fileName = fileName.Substring(fileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                                         if (fileName.Equals(lstExc[n]))
                                         {
                                             ic.Value.ListImgDiff.Remove(id);

@@ -15,7 +15,7 @@ namespace LazyImageDiff
 {
     public partial class FrmLazyImageDiffSearch : Form
     {
-        private const  String                       CashFolder = "\\cashe\\";                   //キャッシュフォルダ
+        private static readonly String              CashFolder = Path.DirectorySeparatorChar + "cashe" + Path.DirectorySeparatorChar;                   //キャッシュフォルダ
 
         private List<ImgData>                       _listImgData;       //比較元画像一覧
         private ImgCtrl                             _imgCtrl;           //サーチオブジェクト
@@ -1173,7 +1173,7 @@ namespace LazyImageDiff
                     }
 
                     string szFilterString = this.dgvSimSrc.CurrentRow.Cells["colFileName"].Value.ToString();
-                    int iLast = szFilterString.LastIndexOf("\\");
+                    int iLast = szFilterString.LastIndexOf(Path.DirectorySeparatorChar);
                     String sDir = szFilterString.Substring(0, iLast);
                     
                     dv.RowFilter = "SUBSTRING(FileName,1," + iLast + ") = '" + sDir.Replace("'", "''") + "' ";
