@@ -528,7 +528,7 @@ namespace LazyImageDiff
                                     break;
                                 }
                             }
-                            if (!isCheck)
+                            if (!isCheck && ic.Value.ListImgDiff != null)
                             {
                                 for (int j = ic.Value.ListImgDiff.Count - 1; j >= 0; j--)
                                 {
