@@ -45,7 +45,7 @@ namespace LazyImageDiff
             this._imgData = imgData;
             this.lblFileName.Text = Path.GetFileName(imgData.Path);
             this.lblResolution.Text = imgData.Width + " × " + imgData.Height;
-            this.lblFileSize.Text = imgData.FileSize.ToString("#,0") + " Byte";
+            this.lblFileSize.Text = imgData.FileSize.ToString("#,##0") + "byte";
             this.lblLastUpdate.Text = imgData.LastUpdate.ToString("yyyy/MM/dd HH:mm:ss");
             this.lblDel.Visible = imgData.IsDelete;
         }

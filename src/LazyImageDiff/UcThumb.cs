@@ -58,7 +58,6 @@ namespace LazyImageDiff
         public UcThumb()
         {
             InitializeComponent();
-            this.Clear();
         }
 
         /// <summary>
@@ -139,10 +138,6 @@ namespace LazyImageDiff
             using (Image img = Image.FromStream(fs, false, false))
             {
                 double rate = Math.Min((double)size.Width / img.Width, (double)size.Height / img.Height);
-                if (rate > 1)
-                {
-                    rate = 1;
-                }
                 return new Bitmap(img, Math.Max(1, (int)(img.Width * rate)), Math.Max(1, (int)(img.Height * rate)));
             }
         }

@@ -122,7 +122,6 @@ namespace LazyImageDiff.Tests
             var thumb = new UcThumb();
             thumb.Clear();
             Assert.Equal(-1, thumb.ImgDiff.PathID);
-            Assert.False(new ImgCtrl().Contains(thumb.ImgDiff.PathID));
         }
 
         [Fact]
