@@ -372,7 +372,7 @@ namespace LazyImageDiff
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.Aquamarine;
             this.dgvSimSrc.RowsDefaultCellStyle = dataGridViewCellStyle3;
             this.dgvSimSrc.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Aquamarine;
-            this.dgvSimSrc.RowTemplate.Height = 15;
+            this.dgvSimSrc.RowTemplate.Height = 18;
             this.dgvSimSrc.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvSimSrc.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.dgvSimSrc.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
