@@ -86,7 +86,7 @@ namespace LazyImageDiff
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Aquamarine;
             this.dgv.RowsDefaultCellStyle = dataGridViewCellStyle2;
             this.dgv.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Aquamarine;
-            this.dgv.RowTemplate.Height = 18;
+            this.dgv.RowTemplate.Height = 22;
             this.dgv.RowTemplate.ReadOnly = true;
             this.dgv.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

@@ -73,7 +73,7 @@ namespace TestImageSearch
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.Aquamarine;
             this.dgv.RowsDefaultCellStyle = dataGridViewCellStyle2;
             this.dgv.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Aquamarine;
-            this.dgv.RowTemplate.Height = 18;
+            this.dgv.RowTemplate.Height = 22;
             this.dgv.RowTemplate.ReadOnly = true;
             this.dgv.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

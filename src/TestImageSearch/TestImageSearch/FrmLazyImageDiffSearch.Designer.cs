@@ -223,7 +223,7 @@ namespace TestImageSearch
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.Aquamarine;
             this.dgvRight.RowsDefaultCellStyle = dataGridViewCellStyle3;
             this.dgvRight.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.Aquamarine;
-            this.dgvRight.RowTemplate.Height = 18;
+            this.dgvRight.RowTemplate.Height = 22;
             this.dgvRight.RowTemplate.ReadOnly = true;
             this.dgvRight.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvRight.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
