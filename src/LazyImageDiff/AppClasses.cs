@@ -759,7 +759,7 @@ namespace LazyImageDiff
         /// </summary>
         /// <param name="str">ハッシュを計算する文字列</param>
         /// <returns>MD5ハッシュを16進数比較文字列にした文字列</returns>
-        static string GetHashString(string str)
+        internal static string GetHashString(string str)
         {
             //文字列をbyte型配列に変換
             byte[] bs = System.Text.Encoding.UTF8.GetBytes(str);

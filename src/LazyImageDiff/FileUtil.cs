@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.Security.Cryptography;
-using System.Text;
 
 namespace LazyImageDiff
 {
@@ -154,15 +152,7 @@ namespace LazyImageDiff
         /// <returns>MD5文字列</returns>
         public static string GetMD5(string str)
         {
-            StringBuilder result = new StringBuilder();
-            using (MD5 md5 = MD5.Create())
-            {
-                foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(str)))
-                {
-                    result.Append(b.ToString("x2"));
-                }
-            }
-            return result.ToString();
+            return ImgCtrl.GetHashString(str);
         }
 
         /// <summary>
