@@ -2117,7 +2117,8 @@ namespace LazyImageDiff
 
         private void chkDispDiff_CheckedChanged(object sender, EventArgs e)
         {
-            if( this.chkDispDiff.Checked && this.dgvSimSrc.CurrentCell != null )
+            //InitCtrl からの呼び出し(sender が null)は差分表示エリアを畳むだけ
+            if( sender != null && this.chkDispDiff.Checked && this.dgvSimSrc.CurrentCell != null )
             {
                 this.Height = _BaseHeight;
                 this.DiffImageDisp();

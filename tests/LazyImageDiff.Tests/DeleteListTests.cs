@@ -97,6 +97,60 @@ namespace LazyImageDiff.Tests
         }
 
         [Fact]
+        public void MainWindowDeleteWithDiffShownGoesOnToNextPair()
+        {
+            this.Add("a.png", Color.Red);
+            this.Add("b.png", Color.Red);
+            this.Add("c.png", Color.Blue);
+            this.Add("d.png", Color.Blue);
+            List<string> shown = new List<string>();
+            using (FrmLazyImageDiffSearch main = new FrmLazyImageDiffSearch())
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                //削除リストウィンドウでは削除を、ほかのウィンドウ（エラー表示）は記録して閉じる
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    {
+                        if (f is FrmDeleteList) { Call(f, "DeleteFiles"); } else { shown.Add(f.GetType().Name); }
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                main.Show();
+
+                //検索終了時（timer1_Tick）と同じく結果を渡して先頭行を選ぶ
+                typeof(FrmLazyImageDiffSearch).GetField("_imgCtrl", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, this._ctrl);
+                foreach (UcThumb thumb in main.Controls.OfType<UcThumb>()) { thumb.SetImgCtrl(this._ctrl); }
+                Call(main, "AddDgvSimList", this._ctrl.GetImgDataList());
+                DataGridView dgv = (DataGridView)main.Controls["dgvSimSrc"];
+                dgv.CurrentCell = dgv.Rows[0].Cells["colFileName"];
+                CheckBox chk = (CheckBox)main.Controls["chkDispDiff"];
+                chk.Checked = true;
+                PictureBox picDiff = (PictureBox)main.Controls["picDiff"];
+                Image firstDiff = picDiff.Image;
+                UcImgInfo info1 = (UcImgInfo)main.Controls["ucImgInfo1"];
+                ImgData left = info1.ImgData;
+                ImgData right = ((UcImgInfo)main.Controls["ucImgInfo2"]).ImgData;
+                this.Mark(right);
+
+                Call(main, "btnDelete_Click", null, EventArgs.Empty);
+                timer.Stop();
+
+                Assert.Empty(shown);
+                Assert.False(File.Exists(right.Path));
+                //削除した組は一覧から消え、次の組が差分画像とともに表示される
+                Assert.NotEmpty(dgv.Rows);
+                Assert.DoesNotContain(left.PathID.ToString(), dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ID"].Value.ToString()));
+                Assert.NotEqual(left.PathID, info1.ImgData.PathID);
+                Assert.True(chk.Checked);
+                Assert.NotNull(firstDiff);
+                Assert.NotNull(picDiff.Image);
+                Assert.NotSame(firstDiff, picDiff.Image);
+            }
+        }
+
+        [Fact]
         public void MoveKeepsFoldersRelativeToSearchPath()
         {
             ImgData keep = this.Add("a.png", Color.Blue);
