@@ -53,6 +53,7 @@ namespace LazyImageDiff
             this.pic.MouseMove += new MouseEventHandler(pic_MouseMove);
             this.pic.MouseDown += new MouseEventHandler(pic_MouseDown);
             this.pic.MouseUp += new MouseEventHandler(pic_MouseUp);
+            this.pic.LoadCompleted += new AsyncCompletedEventHandler(pic_LoadCompleted);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(632, 454);
@@ -134,6 +135,21 @@ namespace LazyImageDiff
                 this.Close();
             }
             this.Text = _data.Width + "x"+ _data.Height + " "+ _data.FileSize.ToString("#,##0") + "byte " + _data.Path;
+        }
+
+        /// <summary>
+        /// 読み込んだ画像を32ビットの複製に替える。（Mono の libgdiplus は24ビット画像を等倍では描かない）
+        /// </summary>
+        /// <param name="sender">呼出し元</param>
+        /// <param name="e">イベントの引数</param>
+        void pic_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error == null && !e.Cancelled)
+            {
+                Image img = this.pic.Image;
+                this.pic.Image = new Bitmap(img);
+                img.Dispose();
+            }
         }
 
         /// <summary>

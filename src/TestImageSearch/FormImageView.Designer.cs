@@ -42,6 +42,7 @@ namespace TestImageSearch
             this.pic.TabIndex = 0;
             this.pic.TabStop = false;
             this.pic.DoubleClick += new System.EventHandler(this.pic_DoubleClick);
+            this.pic.LoadCompleted += new System.ComponentModel.AsyncCompletedEventHandler(this.pic_LoadCompleted);
             // 
             // FormImageView
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -51,6 +52,21 @@ namespace TestImageSearch
         {
             this.Text = this._data.Width + "x" + this._data.Height + " " + this._data.FileSize.ToString("#,##0") + "byte " + this._data.Path;
             this.pic.LoadAsync(this._data.Path);
+        }
+
+        /// <summary>
+        /// 読み込んだ画像を32ビットの複製に替える（Mono の libgdiplus は24ビット画像を等倍では描かない）
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void pic_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error == null && !e.Cancelled)
+            {
+                Image img = this.pic.Image;
+                this.pic.Image = new Bitmap(img);
+                img.Dispose();
+            }
         }
 
         /// <summary>
