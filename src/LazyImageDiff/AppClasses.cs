@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 using System.IO;
@@ -534,8 +535,8 @@ namespace LazyImageDiff
                                 {
                                     //filelist上に存在しないなら除外。
                                     ImgDiff id = ic.Value.ListImgDiff[j];
-                                    ImgData img = _listImgData[id.PathID];
-                                    if (!File.Exists(img.Path))
+                                    ImgData img;
+                                    if (!_listImgData.TryGetValue(id.PathID, out img) || !File.Exists(img.Path))
                                     {
                                         ic.Value.ListImgDiff.Remove(id);
                                         continue;
@@ -607,6 +608,8 @@ namespace LazyImageDiff
                         _dicImgID.Add(p.Value.Path, p.Key);
                     }
                 }
+                //新しいファイルには未使用のIDを振る（キャッシュのIDは削除で歯抜けになっている）
+                int newID = _dicImgID.Count == 0 ? 0 : _dicImgID.Values.Max() + 1;
 
                 //アーカイブ接続
                 try
@@ -626,7 +629,7 @@ namespace LazyImageDiff
                         string path = _PathList[_NowCount];
                         if (!_dicImgID.ContainsKey(path))
                         {
-                            _dicImgID.Add(path, _dicImgID.Count);
+                            _dicImgID.Add(path, newID++);
                         }
                         int pathID = _dicImgID[path];
                         if (_listImgData.ContainsKey(pathID))

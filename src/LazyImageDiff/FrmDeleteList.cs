@@ -206,8 +206,9 @@ namespace LazyImageDiff
                 string dest = movepath + kvp.Value.Path.Substring(this._srcPath.Length);
                 Directory.CreateDirectory(System.IO.Path.GetDirectoryName(dest));
                 File.Move(kvp.Value.Path, dest);
+                //途中で失敗しても、移動した分は呼び出し元で一覧から外す
+                this._result = DelResult.Move;
             }
-            this._result = DelResult.Move;
         }
 
         private void btnDel_Click(object sender, EventArgs e)
@@ -235,8 +236,9 @@ namespace LazyImageDiff
             foreach (KeyValuePair<int, ImgData> kvp in this._imgCtrl.DeleteList)
             {
                 File.Delete(kvp.Value.Path);
+                //途中で失敗しても、削除した分は呼び出し元で一覧から外す
+                this._result = DelResult.Delete;
             }
-            this._result = DelResult.Delete;
         }
 
         private void FrmDeleteList_FormClosed(object sender, FormClosedEventArgs e)

@@ -936,6 +936,11 @@ namespace LazyImageDiff
         {
             ImgData Info = this.ucImgInfo2.ImgData;
 
+            if (Info == null)
+            {
+                return;
+            }
+
             ImgData InfoL = this.ucImgInfo1.ImgData;
             int iIdx = this.GetRightImgIndex( Info.PathID );
 
@@ -1593,6 +1598,12 @@ namespace LazyImageDiff
         private void cMenuLeftImage_Opened(object sender, EventArgs e)
         {
             ImgData Info = this.ucImgInfo1.ImgData;
+
+            if (Info == null)
+            {
+                return;
+            }
+
             if (Info.IsDelete)
             {
                 this.cTSMenuItemLeftDel.Text = "削除キャンセル";
@@ -1972,6 +1983,10 @@ namespace LazyImageDiff
         /// </summary>
         private void ChangeLeftImgUp()
         {
+            if (this.dgvSimSrc.CurrentCell == null)
+            {
+                return;
+            }
             int iSelectedIdx = this.dgvSimSrc.CurrentCell.RowIndex;
             if (iSelectedIdx < 1)
             {
@@ -1985,6 +2000,10 @@ namespace LazyImageDiff
         /// </summary>
         private void ChangeLeftImgDown()
         {
+            if (this.dgvSimSrc.CurrentCell == null)
+            {
+                return;
+            }
             int iSelectedIdx = this.dgvSimSrc.CurrentCell.RowIndex;
             if ((iSelectedIdx + 1) >= this.dgvSimSrc.Rows.Count)
             {
@@ -2104,6 +2123,11 @@ namespace LazyImageDiff
             //右のファイルパス
             ImgData Info = this.ucImgInfo2.ImgData;
 
+            if (Info == null)
+            {
+                return;
+            }
+
             System.Diagnostics.Process.Start("EXPLORER.EXE", "/n,/select,\"" + Info.Path + "\"");
         }
 
@@ -2111,6 +2135,11 @@ namespace LazyImageDiff
         {
             //左のファイルパス
             ImgData Info = this.ucImgInfo1.ImgData;
+
+            if (Info == null)
+            {
+                return;
+            }
 
             System.Diagnostics.Process.Start("EXPLORER.EXE", "/n,/select,\"" + Info.Path + "\"");
         }

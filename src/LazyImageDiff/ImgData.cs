@@ -169,7 +169,8 @@ namespace TestImageSearch
             ResolveHeight = ResolveHeight == 0 ? 1 : ResolveHeight;
             ResolveWidth *= 3;
 
-            width = ResolveWidth << Resolution;
+            //区画の幅(バイト)を超えない（幅が2^Resolution未満だと抽出幅が1に切り上がるため）
+            width = Math.Min(ResolveWidth << Resolution, width * 3);
             height *= stride;
             ResolveHeight *= stride;
 

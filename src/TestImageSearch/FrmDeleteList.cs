@@ -153,13 +153,22 @@ namespace TestImageSearch
             if (MessageBox.Show("ファイルを移動します。よろしいですか？", "移動確認", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 //移動
-                foreach (KeyValuePair<string, ImgData> kvp in _lstDelImg)
+                try
                 {
-                    Directory.CreateDirectory(System.IO.Path.GetDirectoryName(movepath + kvp.Value.Path.Substring(_SrcPath.Length)));
-                    File.Move(kvp.Key, movepath + kvp.Value.Path.Substring(_SrcPath.Length));
+                    foreach (KeyValuePair<string, ImgData> kvp in _lstDelImg)
+                    {
+                        Directory.CreateDirectory(System.IO.Path.GetDirectoryName(movepath + kvp.Value.Path.Substring(_SrcPath.Length)));
+                        File.Move(kvp.Key, movepath + kvp.Value.Path.Substring(_SrcPath.Length));
+                        //途中で失敗しても、移動した分は呼び出し元で一覧から外す
+                        _Result = DelResult.Move;
+                    }
+                    this.Close();
                 }
-                _Result = DelResult.Move;
-                this.Close();
+                catch (Exception ex)
+                {
+                    Trace.WriteLine("btnMove_Click Err:" + ex.Message);
+                    MessageBox.Show("エラーが発生しました。\r\n" + ex.Message);
+                }
             }
         }
 
@@ -168,12 +177,21 @@ namespace TestImageSearch
             if (MessageBox.Show("ファイルを削除します。よろしいですか？", "移動確認", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 //削除
-                foreach (KeyValuePair<string, ImgData> kvp in _lstDelImg)
+                try
                 {
-                    File.Delete(kvp.Key);
+                    foreach (KeyValuePair<string, ImgData> kvp in _lstDelImg)
+                    {
+                        File.Delete(kvp.Key);
+                        //途中で失敗しても、削除した分は呼び出し元で一覧から外す
+                        _Result = DelResult.Delete;
+                    }
+                    this.Close();
                 }
-                _Result = DelResult.Delete;
-                this.Close();
+                catch (Exception ex)
+                {
+                    Trace.WriteLine("btnDel_Click Err:" + ex.Message);
+                    MessageBox.Show("エラーが発生しました。\r\n" + ex.Message);
+                }
             }
 
         }

@@ -42,7 +42,7 @@ namespace TestImageSearch
             {
                 if (char.IsDigit(e.KeyChar) || e.KeyChar == '\b' || e.KeyChar == '.')
                 {
-                    if (Text.IndexOf('.') > 1)
+                    if (e.KeyChar == '.' && Text.IndexOf('.') >= 0)
                     {
                         e.Handled = true;
                     }

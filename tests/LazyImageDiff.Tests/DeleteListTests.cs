@@ -179,6 +179,28 @@ namespace LazyImageDiff.Tests
         }
 
         [Fact]
+        public void MoveStoppedByExistingFileStillReportsWhatMoved()
+        {
+            ImgData sub = this.Add(Path.Combine("sub", "b.png"), Color.Blue);
+            ImgData other = this.Add("c.png", Color.Blue);
+            this.Mark(sub);
+            this.Mark(other);
+            string dst = Path.Combine(this._dir, "dst");
+            Directory.CreateDirectory(dst);
+            File.WriteAllText(Path.Combine(dst, "c.png"), "old");
+
+            using (FrmDeleteList frm = new FrmDeleteList(this._src, this._ctrl))
+            {
+                //btnMove_Click はこの例外をエラー表示にする。移動した分は結果に残り、メイン画面が一覧から外す
+                Assert.Throws<TargetInvocationException>(() => Call(frm, "MoveFiles", dst));
+                Assert.Equal(FrmDeleteList.DelResult.Move, frm.Result);
+            }
+            Assert.True(File.Exists(Path.Combine(dst, "sub", "b.png")));
+            Assert.True(File.Exists(other.Path));
+            Assert.Equal("old", File.ReadAllText(Path.Combine(dst, "c.png")));
+        }
+
+        [Fact]
         public void ListShowsRelativePathsAndClosingDoesNothing()
         {
             ImgData sub = this.Add(Path.Combine("sub", "b.png"), Color.Green);

@@ -59,13 +59,13 @@ namespace LazyImageDiff.Tests
         }
 
         /// <summary>検索して終了イベントを待ち、類似グループをファイル名の並びで返す</summary>
-        private List<string> Search(ImgCtrl ctrl, bool isDeep)
+        private List<string> Search(ImgCtrl ctrl, bool isDeep, string dir = null)
         {
             using (ManualResetEvent ended = new ManualResetEvent(false))
             {
                 ImgCtrl.SearchEndEventHandler h = () => ended.Set();
                 ctrl.SearchEndEvent += h;
-                ctrl.Search(this._dir, isDeep);
+                ctrl.Search(dir ?? this._dir, isDeep);
                 Assert.True(ended.WaitOne(60000));
                 ctrl.SearchEndEvent -= h;
             }
@@ -103,6 +103,32 @@ namespace LazyImageDiff.Tests
             this._app.IsFileExistCheckLoad = true;
             ctrl.IsResume = true;
             Assert.Equal(new[] { "a.jpg,a_small.JPG", "b.png,b_copy.PNG" }, this.Search(ctrl, true).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void Resume_AfterDeletedFilesFindsNewFileAndKeepsSearching()
+        {
+            //削除リストで消した画像のIDは空く: 新しいファイルが残ったIDの画像と取り違えられない
+            Directory.CreateDirectory(Path.Combine(this._dir, "ids"));
+            this.Img("ids/x.png", 90, 90, Color.Red, ImageFormat.Png);
+            this.Img("ids/y.png", 90, 90, Color.Blue, ImageFormat.Png);
+            this.Img("ids/z.png", 90, 90, Color.Yellow, ImageFormat.Png);
+            ImgCtrl ctrl = new ImgCtrl();
+            string dir = Path.Combine(this._dir, "ids");
+            Assert.Empty(this.Search(ctrl, false, dir));
+            string removed = ctrl.GetImgData(1).Path;
+            ctrl.Remove(1);
+            File.Delete(removed);
+            string twin = new[] { "x.png", "y.png", "z.png" }.Select(n => Path.Combine(dir, n)).First(p => p != removed);
+            File.Copy(twin, Path.Combine(dir, "new.png"));
+            ctrl.IsResume = true;
+            Assert.Equal(new[] { string.Join(",", new[] { Path.GetFileName(twin), "new.png" }.OrderBy(n => n, StringComparer.Ordinal)) }, this.Search(ctrl, false, dir));
+
+            //一覧の作成で消えたファイルを外した後も、ファイルチェック付きのレジュームは検索する
+            File.Delete(twin);
+            ctrl.GetImgDataList();
+            this._app.IsFileExistCheckLoad = true;
+            Assert.Empty(this.Search(ctrl, false, dir));
         }
 
         [Theory]

@@ -116,5 +116,41 @@ namespace LazyImageDiff.Tests
                 appConfig.KeyListDown = listDown;
             }
         }
+
+        [Fact]
+        public void KeysAndMenuBeforeSearchDoNothing()
+        {
+            AppConfig appConfig = Config.GetInstance().AppConfig;
+            string lDir = appConfig.KeyLDir, rDir = appConfig.KeyRDir, thmbUp = appConfig.KeyThmbUp, thmbDown = appConfig.KeyThmbDown;
+            try
+            {
+                //修飾キーは送れないので、フォルダ表示と類似上下を単独のキーにする
+                appConfig.KeyLDir = "F5";
+                appConfig.KeyRDir = "F6";
+                appConfig.KeyThmbUp = "F7";
+                appConfig.KeyThmbDown = "F8";
+                using (var frm = new FrmLazyImageDiffSearch())
+                {
+                    frm.Show();
+                    DataGridView dgv = Find<DataGridView>(frm, "dgvSimSrc");
+                    foreach (Keys key in new[] { Keys.Up, Keys.Down, Keys.F5, Keys.F6, Keys.F7, Keys.F8 })
+                    {
+                        Press(dgv, key);
+                    }
+                    //比較元画像の右クリックメニュー
+                    PictureBox picLeft = Find<PictureBox>(frm, "picLeft");
+                    picLeft.ContextMenuStrip.Show(picLeft, System.Drawing.Point.Empty);
+                    Assert.Null(dgv.CurrentCell);
+                    picLeft.ContextMenuStrip.Close();
+                }
+            }
+            finally
+            {
+                appConfig.KeyLDir = lDir;
+                appConfig.KeyRDir = rDir;
+                appConfig.KeyThmbUp = thmbUp;
+                appConfig.KeyThmbDown = thmbDown;
+            }
+        }
     }
 }

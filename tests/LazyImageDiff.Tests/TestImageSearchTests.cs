@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -112,6 +113,77 @@ namespace LazyImageDiff.Tests
                 ucBig.CompDiff(ucBig);
                 Assert.Equal(new[] { false, false, false }, Marks(ucBig));
             }
+        }
+
+        [Fact]
+        public void NarrowImageBlocksAverageOnlyTheirOwnPixels()
+        {
+            //24ビット画像で、区画の幅（40/4=10px）が 2^Resolution より狭い場合
+            Color[] stripes = { Color.FromArgb(255, 0, 0), Color.FromArgb(0, 255, 0), Color.FromArgb(0, 0, 255), Color.FromArgb(255, 255, 255) };
+            string path = Path.Combine(this._dir, "narrow.bmp");
+            using (Bitmap bmp = new Bitmap(40, 8, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+            {
+                for (int y = 0; y < 8; y++)
+                    for (int x = 0; x < 40; x++)
+                        bmp.SetPixel(x, y, stripes[x / 10]);
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            ImgData img = new ImgData(path);
+            img.LoadImage();
+            Assert.Equal(Enumerable.Repeat(stripes.Select(c => c.ToArgb()), 4).SelectMany(c => c), img.ListColor.Select(c => c.ToArgb()));
+        }
+
+        [Fact]
+        public void FloatBoxTakesOneDotAndStillDigitsAfterIt()
+        {
+            using (TextBoxNumeric box = new TextBoxNumeric { IsFloat = true })
+            {
+                Func<string, char, bool> refused = (text, key) =>
+                {
+                    box.Text = text;
+                    KeyPressEventArgs e = new KeyPressEventArgs(key);
+                    Call(box, "OnKeyPress", e);
+                    return e.Handled;
+                };
+                Assert.False(refused("12.", '5'));
+                Assert.False(refused("12.5", '\b'));
+                Assert.False(refused("12", '.'));
+                Assert.True(refused("0.2", '.'));
+            }
+        }
+
+        [Fact]
+        public void DeleteListMoveStopsAtExistingFileAndKeepsWhatMoved()
+        {
+            string first = this.Img("src/a.png", 8, 8);
+            string second = this.Img("src/sub/a2.png", 8, 8, invert: true);
+            string target = Path.Combine(this._dir, "moved");
+            Directory.CreateDirectory(Path.Combine(target, "sub"));
+            File.WriteAllText(Path.Combine(target, "sub", "a2.png"), "old");
+            Dictionary<string, ImgData> list = new Dictionary<string, ImgData> { { first, new ImgData(first) }, { second, new ImgData(second) } };
+            List<Form> errors = new List<Form>();
+            using (FrmDeleteList frm = new FrmDeleteList(Path.Combine(this._dir, "src"), list))
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                //移動の確認には Yes、エラー表示は記録して閉じる
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        if (f.Text != "移動確認" && !errors.Contains(f)) { errors.Add(f); }
+                        f.DialogResult = f.Text == "移動確認" ? DialogResult.Yes : DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                ((Label)F(frm, "lblMovePath")).Text = target;
+                Call(frm, "btnMove_Click", null, EventArgs.Empty);
+                answer.Stop();
+                Assert.Single(errors);
+                Assert.Equal(FrmDeleteList.DelResult.Move, frm.Result);
+            }
+            Assert.True(File.Exists(Path.Combine(target, "a.png")));
+            Assert.True(File.Exists(second));
+            Assert.Equal("old", File.ReadAllText(Path.Combine(target, "sub", "a2.png")));
         }
 
         [Theory]
