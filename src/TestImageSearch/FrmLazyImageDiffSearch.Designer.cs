@@ -43,8 +43,8 @@ namespace TestImageSearch
             this.lblImgMaxCount = new System.Windows.Forms.Label();
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.picLeft = new System.Windows.Forms.PictureBox();
-            this.cMenuLeftImage = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.cTSMenuItemLeftDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuRightImage = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cTSMenuItemRightDel = new System.Windows.Forms.ToolStripMenuItem();
             this.picRight = new System.Windows.Forms.PictureBox();
             this.dgvRight = new System.Windows.Forms.DataGridView();
             this.picThmb1 = new System.Windows.Forms.PictureBox();
@@ -65,8 +65,8 @@ namespace TestImageSearch
             this.udResolution = new System.Windows.Forms.NumericUpDown();
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
-            this.cMenuRightImage = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.cTSMenuItemRightDel = new System.Windows.Forms.ToolStripMenuItem();
+            this.cMenuLeftImage = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cTSMenuItemLeftDel = new System.Windows.Forms.ToolStripMenuItem();
             this.txtAR = new TestImageSearch.TextBoxNumeric();
             this.txtThreshold = new TestImageSearch.TextBoxNumeric();
             this.ucImgInfo2 = new TestImageSearch.UcImgInfo();
@@ -74,7 +74,7 @@ namespace TestImageSearch
             this.colCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.picLeft)).BeginInit();
-            this.cMenuLeftImage.SuspendLayout();
+            this.cMenuRightImage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picRight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRight)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picThmb1)).BeginInit();
@@ -83,7 +83,7 @@ namespace TestImageSearch
             ((System.ComponentModel.ISupportInitialize)(this.picThmb4)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.udDegrade)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.udResolution)).BeginInit();
-            this.cMenuRightImage.SuspendLayout();
+            this.cMenuLeftImage.SuspendLayout();
             this.SuspendLayout();
             // 
             // btnPath
@@ -156,7 +156,7 @@ namespace TestImageSearch
             // 
             // picLeft
             // 
-            this.picLeft.ContextMenuStrip = this.cMenuRightImage;
+            this.picLeft.ContextMenuStrip = this.cMenuLeftImage;
             this.picLeft.InitialImage = ((System.Drawing.Image)(resources.GetObject("picLeft.InitialImage")));
             this.picLeft.Location = new System.Drawing.Point(14, 152);
             this.picLeft.Name = "picLeft";
@@ -166,23 +166,23 @@ namespace TestImageSearch
             this.picLeft.TabStop = false;
             this.picLeft.DoubleClick += new System.EventHandler(this.pictureBox1_DoubleClick);
             // 
-            // cMenuLeftImage
+            // cMenuRightImage
             // 
-            this.cMenuLeftImage.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cTSMenuItemLeftDel});
-            this.cMenuLeftImage.Name = "contextMenuStrip1";
-            this.cMenuLeftImage.Size = new System.Drawing.Size(95, 26);
+            this.cMenuRightImage.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cTSMenuItemRightDel});
+            this.cMenuRightImage.Name = "contextMenuStrip1";
+            this.cMenuRightImage.Size = new System.Drawing.Size(95, 26);
             // 
-            // cTSMenuItemLeftDel
+            // cTSMenuItemRightDel
             // 
-            this.cTSMenuItemLeftDel.Name = "cTSMenuItemLeftDel";
-            this.cTSMenuItemLeftDel.Size = new System.Drawing.Size(94, 22);
-            this.cTSMenuItemLeftDel.Text = "削除";
-            this.cTSMenuItemLeftDel.Click += new System.EventHandler(this.cTSMenuItemLeftDel_Click);
+            this.cTSMenuItemRightDel.Name = "cTSMenuItemRightDel";
+            this.cTSMenuItemRightDel.Size = new System.Drawing.Size(94, 22);
+            this.cTSMenuItemRightDel.Text = "削除";
+            this.cTSMenuItemRightDel.Click += new System.EventHandler(this.cTSMenuItemRightDel_Click);
             // 
             // picRight
             // 
-            this.picRight.ContextMenuStrip = this.cMenuLeftImage;
+            this.picRight.ContextMenuStrip = this.cMenuRightImage;
             this.picRight.InitialImage = ((System.Drawing.Image)(resources.GetObject("picRight.InitialImage")));
             this.picRight.Location = new System.Drawing.Point(260, 152);
             this.picRight.Name = "picRight";
@@ -441,19 +441,19 @@ namespace TestImageSearch
             this.label7.TabIndex = 34;
             this.label7.Text = "類似画像";
             // 
-            // cMenuRightImage
+            // cMenuLeftImage
             // 
-            this.cMenuRightImage.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.cTSMenuItemRightDel});
-            this.cMenuRightImage.Name = "cMenuRightImage";
-            this.cMenuRightImage.Size = new System.Drawing.Size(95, 26);
+            this.cMenuLeftImage.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cTSMenuItemLeftDel});
+            this.cMenuLeftImage.Name = "cMenuLeftImage";
+            this.cMenuLeftImage.Size = new System.Drawing.Size(95, 26);
             // 
-            // cTSMenuItemRightDel
+            // cTSMenuItemLeftDel
             // 
-            this.cTSMenuItemRightDel.Name = "cTSMenuItemRightDel";
-            this.cTSMenuItemRightDel.Size = new System.Drawing.Size(94, 22);
-            this.cTSMenuItemRightDel.Text = "削除";
-            this.cTSMenuItemRightDel.Click += new System.EventHandler(this.cTSMenuItemRightDel_Click);
+            this.cTSMenuItemLeftDel.Name = "cTSMenuItemLeftDel";
+            this.cTSMenuItemLeftDel.Size = new System.Drawing.Size(94, 22);
+            this.cTSMenuItemLeftDel.Text = "削除";
+            this.cTSMenuItemLeftDel.Click += new System.EventHandler(this.cTSMenuItemLeftDel_Click);
             // 
             // txtAR
             // 
@@ -558,7 +558,7 @@ namespace TestImageSearch
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
             this.Load += new System.EventHandler(this.Form1_Load);
             ((System.ComponentModel.ISupportInitialize)(this.picLeft)).EndInit();
-            this.cMenuLeftImage.ResumeLayout(false);
+            this.cMenuRightImage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picRight)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRight)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picThmb1)).EndInit();
@@ -567,7 +567,7 @@ namespace TestImageSearch
             ((System.ComponentModel.ISupportInitialize)(this.picThmb4)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.udDegrade)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.udResolution)).EndInit();
-            this.cMenuRightImage.ResumeLayout(false);
+            this.cMenuLeftImage.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -401,11 +401,11 @@ namespace TestImageSearch
             {
                 case Keys.Left:
                     e.Handled = true;
-                    this.cTSMenuItemLeftDel_Click(null,null);
+                    this.cTSMenuItemRightDel_Click(null,null);
                     break;
                 case Keys.Right:
                     e.Handled = true;
-                    this.cTSMenuItemRightDel_Click(null, null);
+                    this.cTSMenuItemLeftDel_Click(null, null);
                     break;
             }
         }
@@ -414,7 +414,7 @@ namespace TestImageSearch
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cTSMenuItemRightDel_Click(object sender, EventArgs e)
+        private void cTSMenuItemLeftDel_Click(object sender, EventArgs e)
         {
             int index = this.listBox1.SelectedIndex;
             if (index < 0)
@@ -442,7 +442,7 @@ namespace TestImageSearch
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void cTSMenuItemLeftDel_Click(object sender, EventArgs e)
+        private void cTSMenuItemRightDel_Click(object sender, EventArgs e)
         {
             if (this.dgvRight.SelectedRows.Count == 0)
             {

@@ -227,7 +227,7 @@ namespace LazyImageDiff.Tests
                 {
                     //右画像（sub/a2.png）を選んで削除リストへ
                     ((DataGridView)F(frm, "dgvRight")).Rows[0].Selected = true;
-                    Call(frm, "cTSMenuItemLeftDel_Click", null, EventArgs.Empty);
+                    Call(frm, "cTSMenuItemRightDel_Click", null, EventArgs.Empty);
                     Call(frm, "btnDelete_Click", null, EventArgs.Empty);
                 }
                 finally
