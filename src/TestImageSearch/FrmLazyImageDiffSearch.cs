@@ -253,7 +253,7 @@ namespace TestImageSearch
                 this.ucImgInfo2.Clear();
                 temp.ListImgDiff.Sort();
 
-                // 一時這紊止
+                // 一時停止
                 this.m_GridSetFlag = true;
 
                 this.dgvRight.Rows.Clear();
@@ -261,7 +261,6 @@ namespace TestImageSearch
                 int trim = this.lblPath.Text.Length;
                 foreach (ImgDiff imgDiff in temp.ListImgDiff)
                 {
-                    DataGridViewRow gridRow = this.dgvRight.RowTemplate;
                     int row = this.dgvRight.Rows.Add();
 
                     // ソート済のリストから Diff 小　から追加する

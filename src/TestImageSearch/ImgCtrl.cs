@@ -93,9 +93,9 @@ namespace TestImageSearch
         {
             _NowCount = 0;
             ImgData imgData;
-            foreach (string sParentDirName in _PathList)
+            foreach (string sFilePath in _PathList)
             {
-                imgData = new ImgData(sParentDirName);
+                imgData = new ImgData(sFilePath);
                 imgData.Resolution = Resolution;
                 imgData.Degrade = Degrade;
                 try
@@ -104,7 +104,7 @@ namespace TestImageSearch
                 }
                 catch(Exception e)
                 {
-                    Trace.WriteLine("Load Failed :" + sParentDirName + " : " + e.Message);
+                    Trace.WriteLine("Load Failed :" + sFilePath + " : " + e.Message);
                     continue;
                 }
                 _NowCount++;

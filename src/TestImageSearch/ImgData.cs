@@ -86,7 +86,7 @@ namespace TestImageSearch
                 _Width = img.Width;
                 _Height = img.Height;
 
-                _WHRate = (double)_Width / (double)_Height;
+                _WHRate = (double)_Width / _Height;
 
                 if (!isAnalyze)
                 {
