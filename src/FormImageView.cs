@@ -88,7 +88,7 @@ namespace LazyImageDiff
             if (_data.Width > widWidth) { wid = widWidth; } else { wid = _data.Width; }
             int hig;
             if (_data.Height > widHeight) { hig = widHeight; } else { hig = _data.Height; }
-            if ((double)wid / (double)hig != _data.WHRate && _data.WHRate < 1)
+            if ((double)wid / hig != _data.WHRate && _data.WHRate < 1)
             {
                 wid = (int)((double)hig / _data.Height * _data.Width);
             }
@@ -237,7 +237,7 @@ namespace LazyImageDiff
                         workW = displayWidth - frame;
                     }
                 }
-                if ((double)workW / (double)workH != _data.WHRate && _data.WHRate < 1)
+                if ((double)workW / workH != _data.WHRate && _data.WHRate < 1)
                 {
                     workW = (int)((double)workH / _data.Height * _data.Width);
                 }

@@ -166,8 +166,7 @@ namespace LazyImageDiff
 
         private FileInfo GetFileInfo()
         {
-            FileInfo fileInfo = new FileInfo(this.Path);
-            return fileInfo;
+            return new FileInfo(this.Path);
         }
 
         public ImgData(String p_path, bool isYUV)
@@ -512,8 +511,7 @@ namespace LazyImageDiff
         {
             Bitmap img = getResizeImage(path1, size);
             Bitmap img2 = getResizeImage(path2, size);
-            Bitmap diff = CalcColorDiff24(img, img2);
-            return diff;
+            return CalcColorDiff24(img, img2);
         }
 
         public static Bitmap modImageSize(Bitmap img, int imgWidth, int imgHeight, int modWidth, int modHeight)

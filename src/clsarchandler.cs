@@ -242,8 +242,7 @@ namespace Archive
                 Replace("{zipfile}", QuoteArgument(strArchiveFile)).Replace("{dir}", QuoteArgument(strDir)).Replace("{file}", QuoteArgument(strFileName));
             
             // 解凍
-            int ret = Execute(hWnd, uniCmd, outPut, (uint)outPut.Capacity);
-            return ret;
+            return Execute(hWnd, uniCmd, outPut, (uint)outPut.Capacity);
         }
 
         private static string QuoteArgument(string value)

@@ -452,7 +452,7 @@ namespace LazyImageDiff
                 iMax = this._imgCtrl.MaxCount;
 
                 this.lblImgMaxCount.Text = iMax.ToString();
-                iRedux = (int)Math.Floor((double)iCount / (double)iMax * 100.0);
+                iRedux = (int)Math.Floor((double)iCount / iMax * 100.0);
 
                 this.lblImgCount.Text = iCount.ToString();
 
@@ -1046,8 +1046,7 @@ namespace LazyImageDiff
         {
             Int32 iPathID = -1;
             Int32.TryParse(this.dgvSimSrc.CurrentRow.Cells["ID"].Value.ToString(), out iPathID);
-            ImgData info = this._imgCtrl.GetImgData(iPathID);
-            return info;
+            return this._imgCtrl.GetImgData(iPathID);
         }
 
         /// <summary>
@@ -1401,7 +1400,7 @@ namespace LazyImageDiff
                     int iScreenHeight = Screen.GetWorkingArea(this).Height;
                     
                     this._frmImageView1.Top = (iScreenHeight - this._frmImageView1.Height) >> 1;
-                    this._frmImageView1.Left = (int)this.Left + this.picLeft.Left + this.picLeft.Width - this._frmImageView1.GetSize().Width;
+                    this._frmImageView1.Left = this.Left + this.picLeft.Left + this.picLeft.Width - this._frmImageView1.GetSize().Width;
 
                     if (this._frmImageView1.Left < 0)
                     {
@@ -1412,7 +1411,7 @@ namespace LazyImageDiff
                         this._frmImageView1.Top = 0;
                     }
 
-                    this._frmImageView1.Show((IWin32Window)this);
+                    this._frmImageView1.Show(this);
                     
                     this._frmImageView1.KeyDown += new KeyEventHandler(_frmImageView_KeyDown);
                 }
@@ -1461,7 +1460,7 @@ namespace LazyImageDiff
                     else
                     {
                         this._frmImageView2.Top = (iScreenHeight - this._frmImageView2.Height) >> 1;
-                        this._frmImageView2.Left = (int)this.Left + this.picRight.Left;
+                        this._frmImageView2.Left = this.Left + this.picRight.Left;
                     }
 
                     if (this._frmImageView2.Left + this._frmImageView2.Width > iScreenWidth)
@@ -1473,7 +1472,7 @@ namespace LazyImageDiff
                         this._frmImageView2.Top = 0;
                     }
 
-                    this._frmImageView2.Show((IWin32Window)this);
+                    this._frmImageView2.Show(this);
                     this._frmImageView2.KeyDown += new KeyEventHandler(_frmImageView_KeyDown);
                 }
             }
@@ -1649,7 +1648,7 @@ namespace LazyImageDiff
                     using (FrmDeleteList frm = new FrmDeleteList(this.lblPath.Text, this._imgCtrl))
                     {
                         eStep = "削除リストウィンドウ表示";
-                        frm.ShowDialog((IWin32Window)this);
+                        frm.ShowDialog(this);
                         result = frm.Result;
                     }
 
@@ -1722,7 +1721,7 @@ namespace LazyImageDiff
 
             using (FrmConfig frm = new FrmConfig())
             {
-                frm.ShowDialog((IWin32Window)this);
+                frm.ShowDialog(this);
                 AppConfig appConfig = Config.GetInstance().AppConfig;
                 if (appConfig.IsSuffixZip
                     && appConfig.IsZipWorkPath 
@@ -1752,7 +1751,7 @@ namespace LazyImageDiff
         {
             using (FrmKeyConfig frm = new FrmKeyConfig())
             {
-                frm.ShowDialog((IWin32Window)this);
+                frm.ShowDialog(this);
                 this.setKeyConfig();
             }
 
@@ -1767,7 +1766,7 @@ namespace LazyImageDiff
 
             using (FrmExclusion frm = new FrmExclusion())
             {
-                frm.ShowDialog((IWin32Window)this);
+                frm.ShowDialog(this);
             }
 
             this.dgvSimSrc.Focus();
@@ -1792,7 +1791,7 @@ namespace LazyImageDiff
 
             using (FrmFailedList frm = new FrmFailedList(this._imgCtrl.Path, this._imgCtrl.LoadFailedImages))
             {
-                frm.ShowDialog((IWin32Window)this);
+                frm.ShowDialog(this);
             }
 
             this.dgvSimSrc.Focus();
@@ -1802,7 +1801,7 @@ namespace LazyImageDiff
         {
             using (Form frm = new AboutBox1())
             {
-                frm.ShowDialog((IWin32Window)this);
+                frm.ShowDialog(this);
             }
         }
 
@@ -1835,7 +1834,7 @@ namespace LazyImageDiff
 
                 using (FrmAutoDelete frm = new FrmAutoDelete(this._imgCtrl, this._listImgData))
                 {
-                    frm.ShowDialog((IWin32Window)this);
+                    frm.ShowDialog(this);
 
                     if (this.dgvSimSrc.Rows.Count > 0)
                     {
@@ -1875,7 +1874,7 @@ namespace LazyImageDiff
 
                 using (FrmAutoDelete frm = new FrmAutoDelete(this._imgCtrl, this._listImgData))
                 {
-                    frm.ShowDialog((IWin32Window)this);
+                    frm.ShowDialog(this);
 
                     if (this.dgvSimSrc.Rows.Count > 0)
                     {
@@ -2097,8 +2096,7 @@ namespace LazyImageDiff
         private ImgDiff GetRightImgDiff(int index)
         {
             ImgData info = this.ucImgInfo1.ImgData;
-            ImgDiff diff = info.ListImgDiff[index];
-            return diff;
+            return info.ListImgDiff[index];
         }
 
         private int GetRightImgIndex(int pathID)
