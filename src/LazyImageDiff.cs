@@ -384,7 +384,7 @@ namespace LazyImageDiff
 
             this.setDiff(imgDiff);
 
-            //对象のDiffも共有させる
+            //対象のDiffも共有させる
             ImgDiff imgDiff2;
             imgDiff2.Diff = ret;
             imgDiff2.PathID = this.PathID;

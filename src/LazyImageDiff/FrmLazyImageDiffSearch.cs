@@ -26,7 +26,7 @@ namespace LazyImageDiff
         private bool                                _isErr;             //異常発生？
         private bool                                _isBusy;            //ビジー中
         private System.Media.SoundPlayer            player;             //音再生
-        private bool                                __timerErrflag;     //タイマーエラー発生
+        private bool                                _timerErrflag;      //タイマーエラー発生
         private bool                                _isDBRet;           //DB処理の結果保持
         private String                              _DBPath;            //DBファイルパス
         private bool                                _isDBStop;          //スレッド完了
@@ -362,7 +362,7 @@ namespace LazyImageDiff
 
                     this.btnSearch.Text = "ストップ";
 
-                    this.__timerErrflag = false;                    
+                    this._timerErrflag = false;                    
                     this._isNowFiltering = false;
 
                     SetSearchEnableControl(false);
@@ -622,12 +622,12 @@ namespace LazyImageDiff
             }
             catch (Exception Ex)
             {
-                if (!this.__timerErrflag)
+                if (!this._timerErrflag)
                 {
                     szMessage = "エラーが発生しました。\r\n ErrTrace.logファイルを作者に送ると問題が解決するかもしれません。";
                     MessageBox.Show(szMessage);
                     LogOut.WriteTrace(Ex, "検索中表示処理");
-                    this.__timerErrflag = true;
+                    this._timerErrflag = true;
                 }
                 
             }

@@ -10,7 +10,7 @@ namespace LazyImageDiff
         /// <summary>
         /// 貼り付けのメッセージ番号
         /// </summary>
-        private const int WM_PASTE = 770;
+        private const int WM_PASTE = 0x0302;
         #region プロパティ
         private bool _IsFloat;
         /// <summary>
