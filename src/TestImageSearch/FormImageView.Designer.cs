@@ -17,6 +17,11 @@ namespace TestImageSearch
             {
                 components.Dispose();
             }
+            if (disposing && this.pic.Image != null && this.pic.Image != this.pic.InitialImage && this.pic.Image != this.pic.ErrorImage)
+            {
+                //読み込んだ画像の複製
+                this.pic.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 

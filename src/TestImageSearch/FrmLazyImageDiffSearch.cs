@@ -28,6 +28,8 @@ namespace TestImageSearch
         private bool m_GridSetFlag = false;
         //画像表示フォーム
         private FormImageView _frmImageView1, _frmImageView2;
+        //検索したフォルダ（結果のパスはこれを基にする）
+        private string _searchPath;
         #endregion
 
         //------------------------------------------------------------
@@ -79,8 +81,16 @@ namespace TestImageSearch
 
             conf.AppConfig.Degrade = (int)this.udDegrade.Value;
             conf.AppConfig.Resolution = (int)this.udResolution.Value;
-            conf.AppConfig.WHRateBorder = Double.Parse(this.txtAR.Text);
-            conf.AppConfig.DiffBorder = int.Parse(this.txtThreshold.Text);
+            double ar;
+            if (Double.TryParse(this.txtAR.Text, out ar))
+            {
+                conf.AppConfig.WHRateBorder = ar;
+            }
+            int threshold;
+            if (int.TryParse(this.txtThreshold.Text, out threshold))
+            {
+                conf.AppConfig.DiffBorder = threshold;
+            }
 
             conf.Save();
 
@@ -166,6 +176,7 @@ namespace TestImageSearch
                 }
                 this._imgCtrl.Degrade = (int)this.udDegrade.Value;
                 this._imgCtrl.Resolution = (int)this.udResolution.Value;
+                this._searchPath = this.lblPath.Text;
                 this._imgCtrl.Search(this.lblPath.Text);
 
                 this.lblImgMaxCount.Text = this._imgCtrl.MaxCount.ToString();
@@ -195,7 +206,7 @@ namespace TestImageSearch
             this._TimerStop = false;
 
             List<ImgData> disp = this._imgCtrl.GetImgDataList();
-            int trim = this.lblPath.Text.Length;
+            int trim = this._searchPath.Length;
             foreach (ImgData temp in disp)
             {
                 if (temp.ListImgDiff.Count > 0)
@@ -258,7 +269,7 @@ namespace TestImageSearch
 
                 this.dgvRight.Rows.Clear();
                 int index = 0;
-                int trim = this.lblPath.Text.Length;
+                int trim = this._searchPath.Length;
                 foreach (ImgDiff imgDiff in temp.ListImgDiff)
                 {
                     int row = this.dgvRight.Rows.Add();
@@ -287,6 +298,7 @@ namespace TestImageSearch
             catch (Exception er)
             {
                 System.Diagnostics.Trace.WriteLine("listBox1_SelectedIndexChanged Err:" + er.Message);
+                this.m_GridSetFlag = false;
             }
         }
         private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
@@ -310,7 +322,7 @@ namespace TestImageSearch
                 {
                     return;
                 }
-                string fileName = this.lblPath.Text + (string)this.dgvRight.Rows[index].Cells["colPath"].Value;
+                string fileName = this._searchPath + (string)this.dgvRight.Rows[index].Cells["colPath"].Value;
                 if (String.IsNullOrEmpty(fileName))
                 {
                     return;
@@ -358,7 +370,7 @@ namespace TestImageSearch
             {
                 return;
             }
-            string fileName = this.lblPath.Text + (string)this.dgvRight.SelectedRows[0].Cells["colPath"].Value;
+            string fileName = this._searchPath + (string)this.dgvRight.SelectedRows[0].Cells["colPath"].Value;
             if (String.IsNullOrEmpty(fileName))
             {
                 return;
@@ -447,7 +459,7 @@ namespace TestImageSearch
             {
                 return;
             }
-            string fileName = this.lblPath.Text + (string)this.dgvRight.SelectedRows[0].Cells["colPath"].Value;
+            string fileName = this._searchPath + (string)this.dgvRight.SelectedRows[0].Cells["colPath"].Value;
 
             if (this._lstDelImg.ContainsKey(fileName))
             {
@@ -474,10 +486,10 @@ namespace TestImageSearch
             {
                 return;
             }
-            using (FrmDeleteList frmDel = new FrmDeleteList(this.lblPath.Text, this._lstDelImg))
+            using (FrmDeleteList frmDel = new FrmDeleteList(this._searchPath, this._lstDelImg))
             {
                 frmDel.ShowDialog(this);
-                int trim = this.lblPath.Text.Length;
+                int trim = this._searchPath.Length;
 
                 if(frmDel.Result != FrmDeleteList.DelResult.Cancel)
                 {

@@ -118,8 +118,9 @@ namespace TestImageSearch
 
         private void CalcColorDiffOther(Bitmap img)
         {
-            int width = _Width / Degrade;
-            int height = _Height / Degrade;
+            //Degrade 画素より小さい画像は区画を1画素とし、はみ出す区画は端の画素を使う
+            int width = Math.Max(_Width / Degrade, 1);
+            int height = Math.Max(_Height / Degrade, 1);
             int ResolveWidth = width >> Resolution;
             ResolveWidth = ResolveWidth == 0 ? 1 : ResolveWidth;
             int ResolveHeight = height >> Resolution;
@@ -141,7 +142,7 @@ namespace TestImageSearch
                     {
                         for (int x = left; x < left + width; x += ResolveWidth)
                         {
-                            Color c = img.GetPixel(x, y);
+                            Color c = img.GetPixel(Math.Min(x, _Width - 1), Math.Min(y, _Height - 1));
                             sumRed += c.R;
                             sumGreen += c.G;
                             sumBlue += c.B;
@@ -155,8 +156,9 @@ namespace TestImageSearch
 
         unsafe private void CalcColorDiff24(Bitmap img)
         {
-            int width = _Width / Degrade;
-            int height = _Height / Degrade;
+            //Degrade 画素より小さい画像は区画を1画素とし、はみ出す区画は端の画素を使う
+            int width = Math.Max(_Width / Degrade, 1);
+            int height = Math.Max(_Height / Degrade, 1);
 
             Rectangle rec = new Rectangle(0, 0, _Width, _Height);
             BitmapData data = img.LockBits(rec, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
@@ -190,7 +192,7 @@ namespace TestImageSearch
                     {
                         for (int x = left; x < left + width; x += ResolveWidth)
                         {
-                            byte* p = rgbValues + x + y;
+                            byte* p = rgbValues + Math.Min(x, (_Width - 1) * 3) + Math.Min(y, (_Height - 1) * stride);
                             sumBlue += *p;
                             sumGreen += *(p + 1);
                             sumRed += *(p + 2);

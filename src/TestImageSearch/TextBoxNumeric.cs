@@ -24,9 +24,10 @@ namespace TestImageSearch
                 {
                     string text = (string)d.GetData(DataFormats.Text);
                     System.Text.RegularExpressions.Regex r =
-                        new System.Text.RegularExpressions.Regex(@"^\d+$");
+                        new System.Text.RegularExpressions.Regex(IsFloat ? @"^\d*\.?\d*$" : @"^\d+$");
 
-                    if (!r.IsMatch(text))
+                    //小数点は IsFloat の時、Text 中と合わせて一つまで
+                    if (!r.IsMatch(text) || (text.IndexOf('.') >= 0 && Text.IndexOf('.') >= 0))
                     {
                         return;
                     }

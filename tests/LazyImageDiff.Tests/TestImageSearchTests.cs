@@ -93,6 +93,45 @@ namespace LazyImageDiff.Tests
         }
 
         [Fact]
+        public void RowsStayInSearchedFolderAfterAnotherFolderIsChosen()
+        {
+            using (FrmLazyImageDiffSearch frm = this.Search(4, 4))
+            {
+                //検索し直さずにフォルダだけ選び直す
+                ((Label)F(frm, "lblPath")).Text = Path.Combine(this._dir, "other");
+                UcImgInfo right = (UcImgInfo)F(frm, "ucImgInfo2");
+                right.Clear();
+                Call(frm, "dataGridView1_RowEnter", null, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("a2.png", ((Label)F(right, "lblFileName")).Text);
+            }
+        }
+
+        [Fact]
+        public void ClosingWithUnreadableNumbersSavesTheRest()
+        {
+            AppConfig conf = Config.GetInstance().AppConfig;
+            string loadPath = conf.LoadPath;
+            double ar = conf.WHRateBorder;
+            try
+            {
+                using (FrmLazyImageDiffSearch frm = new FrmLazyImageDiffSearch())
+                {
+                    ((Label)F(frm, "lblPath")).Text = this._dir;
+                    ((TextBox)F(frm, "txtAR")).Text = ".";
+                    ((TextBox)F(frm, "txtThreshold")).Text = "";
+                    Call(frm, "Form1_FormClosed", null, null);
+                }
+                Assert.Equal(this._dir, conf.LoadPath);
+                Assert.Equal(ar, conf.WHRateBorder);
+            }
+            finally
+            {
+                conf.LoadPath = loadPath;
+                Config.GetInstance().Save();
+            }
+        }
+
+        [Fact]
         public void CompDiffMarksOnlyTheLargerValues()
         {
             ImgData big = new ImgData(this.Img("big.png", 200, 150));
@@ -131,6 +170,23 @@ namespace LazyImageDiff.Tests
             ImgData img = new ImgData(path);
             img.LoadImage();
             Assert.Equal(Enumerable.Repeat(stripes.Select(c => c.ToArgb()), 4).SelectMany(c => c), img.ListColor.Select(c => c.ToArgb()));
+        }
+
+        [Theory]
+        [InlineData(System.Drawing.Imaging.PixelFormat.Format24bppRgb)]
+        [InlineData(System.Drawing.Imaging.PixelFormat.Format32bppArgb)]
+        public void ImageLowerThanDegradeStillGetsEveryBlock(System.Drawing.Imaging.PixelFormat format)
+        {
+            //高さ3画素を4×4区画に
+            string path = Path.Combine(this._dir, "low.bmp");
+            using (Bitmap bmp = new Bitmap(40, 3, format))
+            {
+                using (Graphics g = Graphics.FromImage(bmp)) { g.Clear(Color.Red); }
+                bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            ImgData img = new ImgData(path);
+            img.LoadImage();
+            Assert.Equal(Enumerable.Repeat(Color.Red.ToArgb(), 16), img.ListColor.Select(c => c.ToArgb()));
         }
 
         [Fact]
