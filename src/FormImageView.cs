@@ -33,6 +33,10 @@ namespace LazyImageDiff
             {
                 components.Dispose();
             }
+            if (disposing && this.pic.Image != null && this.pic.Image != this.pic.InitialImage && this.pic.Image != this.pic.ErrorImage)
+            {//読み込んだ画像の複製
+                this.pic.Image.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -138,7 +142,7 @@ namespace LazyImageDiff
         }
 
         /// <summary>
-        /// 読み込んだ画像を32ビットの複製に替える。（Mono の libgdiplus は24ビット画像を等倍では描かない）
+        /// 読み込んだ画像を32ビットの複製に替える。（Mono の libgdiplus は24ビット画像を等倍では描かない）読み込めなければ知らせて閉じる。
         /// </summary>
         /// <param name="sender">呼出し元</param>
         /// <param name="e">イベントの引数</param>
@@ -149,6 +153,13 @@ namespace LazyImageDiff
                 Image img = this.pic.Image;
                 this.pic.Image = new Bitmap(img);
                 img.Dispose();
+            }
+            else if (e.Error != null)
+            {
+                string s = "エラーが発生しました。\r\n ErrTrace.logファイルを作者に送ると問題が解決するかもしれません。";
+                MessageBox.Show(s);
+                LogOut.WriteTrace(e.Error, "");
+                this.Close();
             }
         }
 
@@ -244,25 +255,25 @@ namespace LazyImageDiff
 
                 this.ClientSize = new System.Drawing.Size(workW, workH);
 
-                leftPos = this.Left - ((workW + title - _preWidth) >> 1);
-                topPos = (displayHeight >> 1) - ((workH + title) >> 1);
+                leftPos = this.Left - ((workW + frame - _preWidth) >> 1);
+                topPos = rect.Top + (displayHeight >> 1) - ((workH + title) >> 1);
 
-                if (leftPos < 0)
+                if (leftPos < rect.Left)
                 {
-                    this.Left = 0;
+                    this.Left = rect.Left;
                 }
-                else if (leftPos + workW + frame > displayWidth)
+                else if (leftPos + workW + frame > rect.Right)
                 {
-                    this.Left = displayWidth - workW - frame;
+                    this.Left = rect.Right - workW - frame;
                 }
                 else
                 {
                     this.Left = leftPos;
                 }
 
-                if (topPos < 0)
+                if (topPos < rect.Top)
                 {
-                    this.Top = 0;
+                    this.Top = rect.Top;
                 }
                 else
                 {

@@ -223,6 +223,7 @@ namespace LazyImageDiff
                             CalcColorDiff24Grid(actImg, iGrid, iMinSize / iGrid);
                         }
 
+                        actImg.Dispose();
                     }
                 }
             }
@@ -509,9 +510,11 @@ namespace LazyImageDiff
     {
         public static Bitmap getDiffImage(string path1, string path2, int size)
         {
-            Bitmap img = getResizeImage(path1, size);
-            Bitmap img2 = getResizeImage(path2, size);
-            return CalcColorDiff24(img, img2);
+            using (Bitmap img = getResizeImage(path1, size))
+            using (Bitmap img2 = getResizeImage(path2, size))
+            {
+                return CalcColorDiff24(img, img2);
+            }
         }
 
         public static Bitmap modImageSize(Bitmap img, int imgWidth, int imgHeight, int modWidth, int modHeight)

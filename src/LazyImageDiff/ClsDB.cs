@@ -15,6 +15,11 @@ namespace LazyImageDiff
         }
         public void Dispose()
         {
+            if (_cmd != null)
+            {
+                _cmd.Dispose();
+                _cmd = null;
+            }
             if (_conn != null)
             {
                 _conn.Close();

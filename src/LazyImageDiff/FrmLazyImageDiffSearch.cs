@@ -1348,6 +1348,11 @@ namespace LazyImageDiff
 
                 Bitmap bmpDif = ClsDiffImg.getDiffImage( L.ImgPath , this.ucImgInfo2.ImgData.ImgPath , 128 );
                 Image bmpRet = ClsDiffImg.modImageSize( bmpDif , L.Width , L.Height , this.picDiff.Width , this.picDiff.Height );
+                bmpDif.Dispose();
+                if (this.picDiff.Image != null)
+                {
+                    this.picDiff.Image.Dispose();
+                }
                 this.picDiff.Image = bmpRet;
             }
         }
@@ -1787,6 +1792,7 @@ namespace LazyImageDiff
             if (this._imgCtrl.LoadFailedImages.Count == 0)
             {
                 MessageBox.Show("読込に失敗したファイルはありません。");
+                return;
             }
 
             using (FrmFailedList frm = new FrmFailedList(this._imgCtrl.Path, this._imgCtrl.LoadFailedImages))

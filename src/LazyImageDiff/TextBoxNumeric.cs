@@ -36,8 +36,9 @@ namespace LazyImageDiff
                 {
                     string sData = (string)data.GetData(DataFormats.Text);
 
-                    // 半角数字か調べる
-                    if (!Regex.IsMatch(sData,"^\\d+$"))
+                    // 半角数字か調べる（小数点はIsFloatの時、Text中と合わせて一つまで）
+                    if (!Regex.IsMatch(sData, IsFloat ? "^\\d*\\.?\\d*$" : "^\\d+$")
+                        || (sData.IndexOf('.') >= 0 && Text.IndexOf('.') >= 0))
                     {
                         return;
                     }

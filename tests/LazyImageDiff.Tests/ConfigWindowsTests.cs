@@ -138,6 +138,31 @@ namespace LazyImageDiff.Tests
         }
 
         [Fact]
+        public void FailedListMenuWithNoFailuresOnlySaysSo()
+        {
+            //開いた窓が読込失敗リストか（メッセージのみなら false がひとつ）
+            List<bool> shown = new List<bool>();
+            using (FrmLazyImageDiffSearch main = new FrmLazyImageDiffSearch())
+            using (Timer answer = new Timer { Interval = 50 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    {
+                        shown.Add(f is FrmFailedList);
+                        f.Close();
+                    }
+                };
+                answer.Start();
+                main.Show();
+                typeof(FrmLazyImageDiffSearch).GetMethod("TSMenuItemSearhFailedList_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(main, new object[] { null, System.EventArgs.Empty });
+                answer.Stop();
+            }
+            Assert.Equal(new[] { false }, shown);
+        }
+
+        [Fact]
         public void AboutShowsProductAndVersion()
         {
             using (AboutBox1 f = new AboutBox1())

@@ -147,6 +147,7 @@ namespace LazyImageDiff.Tests
                 Assert.NotNull(firstDiff);
                 Assert.NotNull(picDiff.Image);
                 Assert.NotSame(firstDiff, picDiff.Image);
+                Assert.Throws<ArgumentException>(() => firstDiff.Width);
             }
         }
 
